@@ -194,27 +194,21 @@ namespace MyNotepad
 
         /// <summary>
         /// Removes a leading zero from the month or the day, for example "2024年03月15日" becomes
-        /// "2024年3月15日". value must have at least nine characters, or indexing throws. When both
-        /// the month and the day start with '0', each Remove works on the original value. The
-        /// second Remove overwrites the first, so only the day zero is dropped.
+        /// "2024年3月15日". value must have at least nine characters, or indexing throws. The day
+        /// zero is removed first, so the month zero is still at index 5.
         /// </summary>
         private static string FormatDateTime(string value)
         {
-            string result = "";
-            if (value[5] == '0')
-            {
-                result = value.Remove(5, 1);
-            }
+            string result = value;
             if (value[8] == '0')
             {
-                result = value.Remove(8, 1);
+                result = result.Remove(8, 1);
             }
-            // An empty result means neither position held '0', so the input is returned unchanged.
-            if (result != "")
+            if (value[5] == '0')
             {
-                return result;
+                result = result.Remove(5, 1);
             }
-            return value;
+            return result;
         }
 
         /// <summary>
@@ -245,11 +239,11 @@ namespace MyNotepad
         }
 
         /// <summary>
-        /// Throws if destFileName already exists, because no overwrite flag is passed.
+        /// Overwrites destFileName if it already exists, as every other export does.
         /// </summary>
         public static void CopyFile(string srcFileName, string destFileName)
         {
-            File.Copy(srcFileName, destFileName);
+            File.Copy(srcFileName, destFileName, true);
         }
 
         /// <summary>

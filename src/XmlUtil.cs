@@ -163,9 +163,9 @@ namespace MyNotepad
             }
             else
             {
-                // The next index is the child count plus one. With three items stored, the new
-                // item gets index "4".
-                itemIndex = itemsNode.ChildNodes.Count + 1;
+                // The next index follows the index of the last stored item, so a deleted item's
+                // index is never given again. Items 1, 3 stored: the new item gets index "4".
+                itemIndex = itemsNode.LastChild == null ? 1 : Int32.Parse(itemsNode.LastChild.FirstChild.InnerText) + 1;
             }
 
             XmlNode itemInfoEle = GetItemInfoElem(xdoc, itemIndex, header, status, type, date, content);

@@ -208,7 +208,7 @@ namespace MyNotepad
                 ListViewItem item = FormUtil.GetNewListViewItem(lvwRecords.Items.Count,
                                                     new ListViewEntity(index.ToString(), txtDtHeader.Text, cboDtStatus.SelectedItem.ToString(),
                                                                 cboDtType.SelectedItem.ToString(),
-                                                                dtpDtDate.Text, txtDtContent.Text));
+                                                                dtpDtDate.Text, txtDtContent.Text) { FileName = xmlname });
                 // The other selections are cleared before the new row is added, so only the new
                 // row ends up selected by EnsureSelItemVisible.
                 ClearSelListViewItem();
@@ -472,7 +472,7 @@ namespace MyNotepad
                 // The selection moves before removal so that SelectedNode does not point at a
                 // detached node. When the node was the last one, NextNode is null.
                 tvwPrj.SelectedNode = node.NextNode;
-                tvwPrj.Nodes.Remove(node);
+                node.Remove();
             }
         }
         private void ctsmiPrjInfo_Click(object sender, EventArgs e)

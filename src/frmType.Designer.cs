@@ -115,7 +115,7 @@ namespace MyNotepad
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmType";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "自定义状态";
+            this.Text = "自定义类别";
             this.Load += new System.EventHandler(this.frmStatus_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmStatus_FormClosing);
             this.groupBox1.ResumeLayout(false);
