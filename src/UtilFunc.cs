@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.IO;
@@ -177,14 +178,16 @@ namespace MyNotepad
         }
 
         /// <summary>
-        /// destDate is compared as text against the range ends after their zeros are stripped. The
-        /// check includes both ends. Ordinal order follows calendar order only while every string
-        /// has the same layout and digit widths.
+        /// destDate and the range ends, after their zeros are stripped, are read as dates in the
+        /// "yyyy年M月d日" layout and compared as dates, so September lies before October. The
+        /// check includes both ends. A destDate in another layout is out of range.
         /// </summary>
         public static bool CompareDate(string destDate, string beginDate, string endDate)
         {
-            return String.Compare(destDate, FormatDateTime(beginDate)) >= 0 &&
-                    String.Compare(FormatDateTime(endDate), destDate) >= 0;
+            DateTime date;
+            return DateTime.TryParseExact(destDate, "yyyy年M月d日", null, DateTimeStyles.None, out date) &&
+                    date >= DateTime.ParseExact(FormatDateTime(beginDate), "yyyy年M月d日", null) &&
+                    DateTime.ParseExact(FormatDateTime(endDate), "yyyy年M月d日", null) >= date;
         }
 
         public static string FormatDateTime(DateTime value)

@@ -371,20 +371,21 @@ namespace MyNotepad
             //用于查询的xpath语句
             StringBuilder sbQueryPart = new StringBuilder();
             // Builds one predicate from the non-empty filters. Header "a", status "x" and type "y"
-            // give //item[contains(header,"a") and status="x" and type="y"].
-            sbQueryPart.Append("//item[");
+            // give //item[true() and contains(header,"a") and status="x" and type="y"]; with all
+            // three empty every item matches.
+            sbQueryPart.Append("//item[true()");
             if (header != null && header != "")
             {
                 // The header matches as a substring, while status and type must match exactly.
-                sbQueryPart.Append("contains(header," + ToXPathLiteral(header) + ") and ");
+                sbQueryPart.Append(" and contains(header," + ToXPathLiteral(header) + ")");
             }
             if (status != null && status != "")
             {
-                sbQueryPart.Append("status=" + ToXPathLiteral(status) + " and ");
+                sbQueryPart.Append(" and status=" + ToXPathLiteral(status));
             }
             if (type != null && type != "")
             {
-                sbQueryPart.Append("type=" + ToXPathLiteral(type));
+                sbQueryPart.Append(" and type=" + ToXPathLiteral(type));
             }
 
             sbQueryPart.Append("]");

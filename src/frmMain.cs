@@ -614,11 +614,10 @@ namespace MyNotepad
             // date matches.
             if (dtpBeginDate.Text != dtpEndDate.Text || (!UtilFunc.CompareDateToNow(UtilFunc.FormatDateTime(dtpBeginDate.Value))))
             {
-                // Dates are compared as plain strings, so the range only holds if ItemDate and the
-                // picker Text share the same sortable format. For example, "2020-01-05" falls
-                // within "2020-01-01".."2020-01-31".
-                isDate = String.Compare(entity.ItemDate, dtpBeginDate.Text) >= 0 &&
-                         String.Compare(dtpEndDate.Text, entity.ItemDate) >= 0;
+                // Dates are compared as dates, as in the search over the files, so "2024年9月30日"
+                // falls within "2024年9月28日".."2024年10月5日".
+                isDate = UtilFunc.CompareDate(entity.ItemDate, UtilFunc.FormatDateTime(dtpBeginDate.Value),
+                                              UtilFunc.FormatDateTime(dtpEndDate.Value));
             }
             return isHeader && isStatus && isType && isDate;
         }

@@ -100,9 +100,13 @@ namespace MyNotepad.Tests
 
             List<ListViewEntity> all = xmlUtil.SearchPrjItems(dir, "登录", "处理中", "缺陷", null, null);
             List<ListViewEntity> one = xmlUtil.SearchPrjItems(fileB, "", "处理中", "缺陷", null, null);
+            List<ListViewEntity> noType = xmlUtil.SearchPrjItems(dir, "登录", "处理中", "", null, null);
+            List<ListViewEntity> noFilter = xmlUtil.SearchPrjItems(fileB, "", "", "", null, null);
 
             Assert.Equal(new[] { "登录失败", "登录超时" }, all.ConvertAll(entity => entity.Header).ToArray());
             Assert.Equal(fileB, Assert.Single(one).FileName);
+            Assert.Equal(all.ConvertAll(entity => entity.Header), noType.ConvertAll(entity => entity.Header));
+            Assert.Equal(2, noFilter.Count);
         }
 
         [Fact]
@@ -111,13 +115,16 @@ namespace MyNotepad.Tests
             string file = NewPrj("甲");
             Add(file, "四日", "2024年3月4日");
             Add(file, "七日", "2024年3月7日");
+            Add(file, "九月", "2024年9月30日");
             string today = UtilFunc.FormatDateTime(DateTime.Now);
 
             List<ListViewEntity> range = xmlUtil.SearchPrjItems(dir, "", "处理中", "缺陷", "2024年03月05日", "2024年03月09日");
+            List<ListViewEntity> acrossMonths = xmlUtil.SearchPrjItems(dir, "", "处理中", "缺陷", "2024年09月28日", "2024年10月05日");
             List<ListViewEntity> unset = xmlUtil.SearchPrjItems(dir, "", "处理中", "缺陷", today, today);
 
             Assert.Equal("七日", Assert.Single(range).Header);
-            Assert.Equal(2, unset.Count);
+            Assert.Equal("九月", Assert.Single(acrossMonths).Header);
+            Assert.Equal(3, unset.Count);
         }
 
         [Fact]
