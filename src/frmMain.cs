@@ -213,7 +213,7 @@ namespace MyNotepad
                 // row ends up selected by EnsureSelItemVisible.
                 ClearSelListViewItem();
                 lvwRecords.Items.Add(item);
-                EnsureSelItemVisible(lvwRecords.Items.Count - 1);
+                EnsureSelItemVisible(item.Index);
                 ClearDetailInfo();
             }
             HandleDetailBtn(true, false);
@@ -235,11 +235,10 @@ namespace MyNotepad
             }
             else
             {
-                // grpDetailItem.Tag holds the list index as a string. Only a right-click on a
-                // selected row sets it, so this update goes to the row that was last
-                // right-clicked, not necessarily the row shown in the detail fields.
-                string index = grpDetailItem.Tag.ToString();
-                ListViewItem item = lvwRecords.Items[Int32.Parse(index)];
+                // grpDetailItem.Tag holds the row itself. Only a right-click on a selected row
+                // sets it, so this update goes to the row that was last right-clicked, not
+                // necessarily the row shown in the detail fields, wherever sorting has moved it.
+                ListViewItem item = (ListViewItem)grpDetailItem.Tag;
                 item.ImageIndex = UtilFunc.GetStatusImgIndex(cboDtStatus.SelectedItem.ToString());
                 // The SubItems positions follow the column order index, status, type, header,
                 // date. SubItems[0] is the index column and is left unchanged.
@@ -247,7 +246,7 @@ namespace MyNotepad
                 item.SubItems[2].Text = cboDtType.SelectedItem.ToString();
                 item.SubItems[3].Text = txtDtHeader.Text;
                 item.SubItems[4].Text = dtpDtDate.Text;
-                EnsureSelItemVisible(Int32.Parse(index));
+                EnsureSelItemVisible(item.Index);
                 XmlUtil xmlUtil = new XmlUtil();
                 ListViewEntity listViewEntity = (ListViewEntity)item.Tag;
                 // The stored record is located by the FileName and Index kept in the entity, not
@@ -383,9 +382,9 @@ namespace MyNotepad
         {
             if (e.Button == MouseButtons.Right && lvwRecords.SelectedIndices.Count > 0)
             {
-                // The index is captured only on a right-click, which is the click that opens the
+                // The row is captured only on a right-click, which is the click that opens the
                 // row's context menu, including the modify item.
-                grpDetailItem.Tag = lvwRecords.SelectedIndices[0].ToString();
+                grpDetailItem.Tag = lvwRecords.SelectedItems[0];
             }
         }
 
@@ -470,8 +469,8 @@ namespace MyNotepad
                 UtilFunc.DeletePrj(FormUtil.GetRelativeAppPath(Constants.ROOTDIRNAME +
                     "\\" + node.Text + ".xml"));
                 // The selection moves before removal so that SelectedNode does not point at a
-                // detached node. When the node was the last one, NextNode is null.
-                tvwPrj.SelectedNode = node.NextNode;
+                // detached node. When the node was the last one, the root node is selected.
+                tvwPrj.SelectedNode = node.NextNode ?? node.Parent;
                 node.Remove();
             }
         }

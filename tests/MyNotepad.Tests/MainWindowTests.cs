@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MyNotepad.Properties;
 using Xunit;
@@ -9,7 +10,7 @@ using Xunit;
 namespace MyNotepad.Tests
 {
     /// <summary>
-    /// 从主窗口启动、添加记录和打开关于窗口，项目和缺少的数据文件放在程序目录下，测试后删除
+    /// 从主窗口启动、添加和修改记录、查找、删除项目和打开关于窗口，项目和缺少的数据文件放在程序目录下，测试后删除
     /// </summary>
     public class MainWindowTests : IDisposable
     {
@@ -17,9 +18,11 @@ namespace MyNotepad.Tests
         private readonly string name = "项目" + Path.GetRandomFileName().Replace(".", "");
         private readonly List<string> copiedFiles = new List<string>();
         private readonly frmMain form = new frmMain();
+        private readonly string prjFile;
 
         public MainWindowTests()
         {
+            prjFile = FormUtil.GetRelativeAppPath(Constants.ROOTDIRNAME + "\\" + name + ".xml");
             foreach (string file in new[] { "status.txt", "type.txt", "Vista2.ssk" })
             {
                 string path = FormUtil.GetRelativeAppPath(file);
@@ -60,6 +63,33 @@ namespace MyNotepad.Tests
             return item;
         }
 
+        /// <summary>
+        /// 像用户点击一样引发控件的受保护事件方法，例如右击列表或点击列标题
+        /// </summary>
+        private static void Raise(Control control, string onEventName, EventArgs e)
+        {
+            control.GetType().GetMethod(onEventName, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
+        }
+
+        /// <summary>
+        /// 点击查找，等待后台查找结束
+        /// </summary>
+        private void Search()
+        {
+            var btnSearch = Find<Button>("btnSearch");
+            btnSearch.PerformClick();
+            while (!btnSearch.Enabled)
+            {
+                Application.DoEvents();
+            }
+        }
+
+        private string[] ShownHeaders()
+        {
+            return Find<ListView>("lvwRecords").Items.Cast<ListViewItem>().Select(row => row.SubItems[3].Text).ToArray();
+        }
+
         [Fact]
         public void StartShowsTreeListsAndExportSetting()
         {
@@ -84,7 +114,6 @@ namespace MyNotepad.Tests
         [Fact]
         public void RecordIsAddedToTheSelectedProject()
         {
-            string prjFile = FormUtil.GetRelativeAppPath(Constants.ROOTDIRNAME + "\\" + name + ".xml");
             var tree = Find<TreeView>("tvwPrj");
             var lvwRecords = Find<ListView>("lvwRecords");
             tree.SelectedNode = tree.Nodes[0].Nodes[name];
@@ -114,6 +143,69 @@ namespace MyNotepad.Tests
 
             Form about = Application.OpenForms.OfType<frmAboutMe>().Single();
             about.Close();
+        }
+
+        [Fact]
+        public void ModifiedRecordIsUpdatedAfterSorting()
+        {
+            var xmlUtil = new XmlUtil();
+            xmlUtil.SavePrjItemInfo(prjFile, "b记录", "处理中", "新功能", "2024年3月7日", "");
+            xmlUtil.SavePrjItemInfo(prjFile, "a记录", "处理中", "新功能", "2024年3月7日", "");
+            var tree = Find<TreeView>("tvwPrj");
+            var lvwRecords = Find<ListView>("lvwRecords");
+            Raise(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(tree.Nodes[0].Nodes[name], MouseButtons.Left, 1, 0, 0));
+            lvwRecords.Items[0].Selected = true;
+            Raise(lvwRecords, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            lvwRecords.ContextMenuStrip.Items["ctsmiModifyItem"].PerformClick();
+            Raise(lvwRecords, "OnColumnClick", new ColumnClickEventArgs(3));
+            Find<TextBox>("txtDtHeader").Text = "b记录改";
+            Find<Button>("btnUpdateItem").PerformClick();
+
+            Assert.Equal(new[] { "a记录", "b记录改" }, ShownHeaders());
+            Assert.Equal(new[] { "b记录改", "a记录" }, xmlUtil.GetAllPrjItems(prjFile).ConvertAll(entity => entity.Header));
+        }
+
+        [Fact]
+        public void SearchAcrossMonthsThenNarrowOnTheSearchNode()
+        {
+            new XmlUtil().SavePrjItemInfo(prjFile, "九月", "处理中", "新功能", "2024年9月30日", "");
+            new XmlUtil().SavePrjItemInfo(prjFile, "十月", "处理中", "新功能", "2024年10月20日", "");
+            var tree = Find<TreeView>("tvwPrj");
+            Find<DateTimePicker>("dtpBeginDate").Value = new DateTime(2024, 9, 28);
+            Find<DateTimePicker>("dtpEndDate").Value = new DateTime(2024, 10, 25);
+            Search();
+            string[] found = ShownHeaders();
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            Find<DateTimePicker>("dtpEndDate").Value = new DateTime(2024, 10, 5);
+            Search();
+
+            Assert.Equal(new[] { "九月", "十月" }, found);
+            Assert.Equal(new[] { "九月" }, ShownHeaders());
+        }
+
+        [Fact]
+        public void SearchAfterDeletingTheLastProject()
+        {
+            var tree = Find<TreeView>("tvwPrj");
+            TreeNode node = tree.Nodes[0].Nodes[name];
+            Assert.Same(tree.Nodes[0].LastNode, node);
+            tree.SelectedNode = node;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(open => open.Modal).ToList())
+                {
+                    timer.Stop();
+                    dialog.DialogResult = DialogResult.Yes;
+                }
+            };
+            timer.Start();
+            node.ContextMenuStrip.Items["ctsmiDeletePrj"].PerformClick();
+            Search();
+
+            Assert.False(File.Exists(prjFile));
+            Assert.False(tree.Nodes[0].Nodes.ContainsKey(name));
+            Assert.Same(tree.Nodes[0], tree.SelectedNode);
         }
     }
 }
