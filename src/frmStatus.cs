@@ -48,6 +48,7 @@ namespace MyNotepad
             }
             else
             {
+                errPrdNewStatus.SetError(txtStatusName, "");
                 lstStatus.Items.Add(tempStatus);
                 statusList.Add(tempStatus);
                 txtStatusName.Text = "";

@@ -48,6 +48,7 @@ namespace MyNotepad
             }
             else
             {
+                errPrdNewStatus.SetError(txtTypeName, "");
                 lstType.Items.Add(tempType);
                 typeList.Add(tempType);
                 txtTypeName.Text = "";
