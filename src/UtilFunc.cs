@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.IO;
+using System.Web;
 using System.Xml;
 
 namespace MyNotepad
@@ -404,17 +405,19 @@ namespace MyNotepad
         /// <param name="destFile">txt文件</param>
         public void ExportTxtOneFile(string[] srcFiles, string destFile)
         {
-            // The writer is not in a using block, so an exception from a bad project file leaves
-            // destFile open and partly written.
-            StreamWriter outFile = new StreamWriter(destFile, false);
-            foreach (string file in srcFiles)
+            // The writer is in a using block, so an exception from a bad project file still closes
+            // destFile, partly written.
+            using (StreamWriter outFile = new StreamWriter(destFile, false))
             {
-                WritePrjInfoToTxt(file, outFile);
-                outFile.WriteLine();
-                outFile.WriteLine();
+                foreach (string file in srcFiles)
+                {
+                    WritePrjInfoToTxt(file, outFile);
+                    outFile.WriteLine();
+                    outFile.WriteLine();
+                }
+                outFile.Flush();
+                outFile.Close();
             }
-            outFile.Flush();
-            outFile.Close();
         }
 
         /// <summary>
@@ -424,15 +427,17 @@ namespace MyNotepad
         /// <param name="destFile">txt文件</param>
         public void ExportTxtOneFile(Dictionary<string, List<ListViewEntity>> prjItems, string destFile)
         {
-            StreamWriter outFile = new StreamWriter(destFile, false);
-            foreach (KeyValuePair<string, List<ListViewEntity>> pair in prjItems)
+            using (StreamWriter outFile = new StreamWriter(destFile, false))
             {
-                WritePrjInfoToTxt(pair, outFile);
-                outFile.WriteLine();
-                outFile.WriteLine();
+                foreach (KeyValuePair<string, List<ListViewEntity>> pair in prjItems)
+                {
+                    WritePrjInfoToTxt(pair, outFile);
+                    outFile.WriteLine();
+                    outFile.WriteLine();
+                }
+                outFile.Flush();
+                outFile.Close();
             }
-            outFile.Flush();
-            outFile.Close();
         }
 
         /// <summary>
@@ -538,10 +543,12 @@ namespace MyNotepad
             {
                 // Output goes to destFile's folder, one .txt per project named after its source
                 // file.
-                outFile = new StreamWriter(UtilFunc.GetFilePath(destFile) + "\\" + UtilFunc.GetFileNameWithoutExt(file) + ".txt", false);
-                WritePrjInfoToTxt(file, outFile);
-                outFile.Flush();
-                outFile.Close();
+                using (outFile = new StreamWriter(UtilFunc.GetFilePath(destFile) + "\\" + UtilFunc.GetFileNameWithoutExt(file) + ".txt", false))
+                {
+                    WritePrjInfoToTxt(file, outFile);
+                    outFile.Flush();
+                    outFile.Close();
+                }
             }
         }
 
@@ -555,10 +562,12 @@ namespace MyNotepad
             StreamWriter outFile;
             foreach (KeyValuePair<string, List<ListViewEntity>> pair in prjItems)
             {
-                outFile = new StreamWriter(UtilFunc.GetFilePath(destFile) + "\\" + UtilFunc.GetFileNameWithoutExt(pair.Key) + ".txt", false);
-                WritePrjInfoToTxt(pair, outFile);
-                outFile.Flush();
-                outFile.Close();
+                using (outFile = new StreamWriter(UtilFunc.GetFilePath(destFile) + "\\" + UtilFunc.GetFileNameWithoutExt(pair.Key) + ".txt", false))
+                {
+                    WritePrjInfoToTxt(pair, outFile);
+                    outFile.Flush();
+                    outFile.Close();
+                }
             }
         }
         #endregion
@@ -579,7 +588,7 @@ namespace MyNotepad
                 allPrjItems.Append(prjSB.ToString());
             }
             // The template must contain the ${title} and ${body} markers. Item and info text is
-            // inserted without HTML escaping, so '<' or '&' in the data becomes markup.
+            // HTML-escaped, so '<' or '&' in the data shows as text.
             string template = Properties.Resources.template;
             template = template.Replace("${title}", "我的项目");
             template = template.Replace("${body}", allPrjItems.ToString());
@@ -610,7 +619,7 @@ namespace MyNotepad
             {
                 for (int i = 0; i < projInfo.ChildNodes.Count; i++)
                 {
-                    sb.Append("<tr><td style='width:15%'>" + prjInfoTip[i] + "</td><td style='width:65%'>" + projInfo.ChildNodes[i].InnerText + "</td></tr>");
+                    sb.Append("<tr><td style='width:15%'>" + prjInfoTip[i] + "</td><td style='width:65%'>" + HttpUtility.HtmlEncode(projInfo.ChildNodes[i].InnerText) + "</td></tr>");
                 }
             }
             sb.Append("</table>");
@@ -629,7 +638,7 @@ namespace MyNotepad
                     for (int i = 1; i < item.ChildNodes.Count; i++)
                     {
 
-                        sb.Append("<td>" + item.ChildNodes[i].InnerText + "</td>");
+                        sb.Append("<td>" + HttpUtility.HtmlEncode(item.ChildNodes[i].InnerText) + "</td>");
 
                     }
                     sb.Append("</tr>");
@@ -681,7 +690,7 @@ namespace MyNotepad
             {
                 for (int i = 0; i < projInfo.ChildNodes.Count; i++)
                 {
-                    sb.Append("<tr><td style='width:15%'>" + prjInfoTip[i] + "</td><td style='width:65%'>" + projInfo.ChildNodes[i].InnerText + "</td></tr>");
+                    sb.Append("<tr><td style='width:15%'>" + prjInfoTip[i] + "</td><td style='width:65%'>" + HttpUtility.HtmlEncode(projInfo.ChildNodes[i].InnerText) + "</td></tr>");
                 }
             }
             sb.Append("</table>");
@@ -693,11 +702,11 @@ namespace MyNotepad
                prjItemInfoTip[0], prjItemInfoTip[1], prjItemInfoTip[2], prjItemInfoTip[3], prjItemInfoTip[4]);
             foreach (ListViewEntity item in pair.Value)
             {
-                sb.Append("<tr><td>" + item.Header + "</td>");
-                sb.Append("<td>" + item.Status + "</td>");
-                sb.Append("<td>" + item.ItemType + "</td>");
-                sb.Append("<td>" + item.ItemDate + "</td>");
-                sb.Append("<td>" + item.Content + "</td></tr>");
+                sb.Append("<tr><td>" + HttpUtility.HtmlEncode(item.Header) + "</td>");
+                sb.Append("<td>" + HttpUtility.HtmlEncode(item.Status) + "</td>");
+                sb.Append("<td>" + HttpUtility.HtmlEncode(item.ItemType) + "</td>");
+                sb.Append("<td>" + HttpUtility.HtmlEncode(item.ItemDate) + "</td>");
+                sb.Append("<td>" + HttpUtility.HtmlEncode(item.Content) + "</td></tr>");
             }
             sb.Append("</tbody></table>");
             sb.Append("<br/><hr/><br/>");
@@ -717,17 +726,19 @@ namespace MyNotepad
             {
                 // The page title is the project file name. Files of the same name in the output
                 // folder are overwritten.
-                outFile = new StreamWriter(UtilFunc.GetFilePath(destFile) + "\\" + UtilFunc.GetFileNameWithoutExt(file) + ".html", false);
-                sb = new StringBuilder();
-                WritePrjInfoToHtml(file, sb);
+                using (outFile = new StreamWriter(UtilFunc.GetFilePath(destFile) + "\\" + UtilFunc.GetFileNameWithoutExt(file) + ".html", false))
+                {
+                    sb = new StringBuilder();
+                    WritePrjInfoToHtml(file, sb);
 
-                template = Properties.Resources.template;
-                template = template.Replace("${title}", UtilFunc.GetFileNameWithoutExt(file));
-                template = template.Replace("${body}", sb.ToString());
+                    template = Properties.Resources.template;
+                    template = template.Replace("${title}", UtilFunc.GetFileNameWithoutExt(file));
+                    template = template.Replace("${body}", sb.ToString());
 
-                outFile.Write(template);
-                outFile.Flush();
-                outFile.Close();
+                    outFile.Write(template);
+                    outFile.Flush();
+                    outFile.Close();
+                }
             }
         }
 
@@ -743,17 +754,19 @@ namespace MyNotepad
             string template;
             foreach (KeyValuePair<string, List<ListViewEntity>> pair in prjItems)
             {
-                outFile = new StreamWriter(UtilFunc.GetFilePath(destFile) + "\\" + UtilFunc.GetFileNameWithoutExt(pair.Key) + ".html", false);
-                sb = new StringBuilder();
-                WritePrjInfoToHtml(pair, sb);
+                using (outFile = new StreamWriter(UtilFunc.GetFilePath(destFile) + "\\" + UtilFunc.GetFileNameWithoutExt(pair.Key) + ".html", false))
+                {
+                    sb = new StringBuilder();
+                    WritePrjInfoToHtml(pair, sb);
 
-                template = Properties.Resources.template;
-                template = template.Replace("${title}", UtilFunc.GetFileNameWithoutExt(pair.Key));
-                template = template.Replace("${body}", sb.ToString());
+                    template = Properties.Resources.template;
+                    template = template.Replace("${title}", UtilFunc.GetFileNameWithoutExt(pair.Key));
+                    template = template.Replace("${body}", sb.ToString());
 
-                outFile.Write(template);
-                outFile.Flush();
-                outFile.Close();
+                    outFile.Write(template);
+                    outFile.Flush();
+                    outFile.Close();
+                }
             }
         }
         #endregion
