@@ -34,11 +34,11 @@ namespace MyNotepad
             this.lstType = new System.Windows.Forms.ListBox();
             this.label1 = new System.Windows.Forms.Label();
             this.txtTypeName = new System.Windows.Forms.TextBox();
-            this.errPrdNewStatus = new System.Windows.Forms.ErrorProvider(this.components);
-            this.btnAddStatus = new System.Windows.Forms.Button();
+            this.errPrdNewType = new System.Windows.Forms.ErrorProvider(this.components);
+            this.btnAddType = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.errPrdNewStatus)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errPrdNewType)).BeginInit();
             this.SuspendLayout();
             // 
             // groupBox1
@@ -77,19 +77,19 @@ namespace MyNotepad
             this.txtTypeName.Size = new System.Drawing.Size(100, 21);
             this.txtTypeName.TabIndex = 2;
             // 
-            // errPrdNewStatus
+            // errPrdNewType
             // 
-            this.errPrdNewStatus.ContainerControl = this;
+            this.errPrdNewType.ContainerControl = this;
             // 
-            // btnAddStatus
+            // btnAddType
             // 
-            this.btnAddStatus.Location = new System.Drawing.Point(32, 252);
-            this.btnAddStatus.Name = "btnAddStatus";
-            this.btnAddStatus.Size = new System.Drawing.Size(75, 23);
-            this.btnAddStatus.TabIndex = 3;
-            this.btnAddStatus.Text = "添加";
-            this.btnAddStatus.UseVisualStyleBackColor = true;
-            this.btnAddStatus.Click += new System.EventHandler(this.btnAddStatus_Click);
+            this.btnAddType.Location = new System.Drawing.Point(32, 252);
+            this.btnAddType.Name = "btnAddType";
+            this.btnAddType.Size = new System.Drawing.Size(75, 23);
+            this.btnAddType.TabIndex = 3;
+            this.btnAddType.Text = "添加";
+            this.btnAddType.UseVisualStyleBackColor = true;
+            this.btnAddType.Click += new System.EventHandler(this.btnAddType_Click);
             // 
             // btnCancel
             // 
@@ -107,7 +107,7 @@ namespace MyNotepad
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(262, 287);
             this.Controls.Add(this.btnCancel);
-            this.Controls.Add(this.btnAddStatus);
+            this.Controls.Add(this.btnAddType);
             this.Controls.Add(this.txtTypeName);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.groupBox1);
@@ -116,10 +116,10 @@ namespace MyNotepad
             this.Name = "frmType";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "自定义类别";
-            this.Load += new System.EventHandler(this.frmStatus_Load);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmStatus_FormClosing);
+            this.Load += new System.EventHandler(this.frmType_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmType_FormClosing);
             this.groupBox1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.errPrdNewStatus)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errPrdNewType)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -131,8 +131,8 @@ namespace MyNotepad
         private System.Windows.Forms.ListBox lstType;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox txtTypeName;
-        private System.Windows.Forms.ErrorProvider errPrdNewStatus;
+        private System.Windows.Forms.ErrorProvider errPrdNewType;
         private System.Windows.Forms.Button btnCancel;
-        private System.Windows.Forms.Button btnAddStatus;
+        private System.Windows.Forms.Button btnAddType;
     }
 }

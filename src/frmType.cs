@@ -20,35 +20,35 @@ namespace MyNotepad
 
         }
         /// <summary>
-        /// 自定义状态列表
+        /// 自定义类别列表
         /// </summary>
         public List<string> TypeList
         {
             get { return typeList; }
         }
         /// <summary>
-        /// 添加新的状态
+        /// 添加新的类别
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnAddStatus_Click(object sender, EventArgs e)
+        private void btnAddType_Click(object sender, EventArgs e)
         {
             string tempType = txtTypeName.Text.Trim();
             // Input is trimmed, so blank or padded names are not added. The duplicate check that
             // follows is case-sensitive.
             if (tempType == "")
             {
-                errPrdNewStatus.SetError(txtTypeName, "新类别名称不能为空！");
+                errPrdNewType.SetError(txtTypeName, "新类别名称不能为空！");
                 return;
             }
             if (lstType.Items.Contains(tempType))
             {
-                errPrdNewStatus.SetError(txtTypeName, "新类别名称已经存在！");
+                errPrdNewType.SetError(txtTypeName, "新类别名称已经存在！");
                 return;
             }
             else
             {
-                errPrdNewStatus.SetError(txtTypeName, "");
+                errPrdNewType.SetError(txtTypeName, "");
                 lstType.Items.Add(tempType);
                 typeList.Add(tempType);
                 txtTypeName.Text = "";
@@ -66,11 +66,11 @@ namespace MyNotepad
             this.Close();
         }
         /// <summary>
-        /// 加载自定义的状态数据
+        /// 加载自定义的类别数据
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void frmStatus_Load(object sender, EventArgs e)
+        private void frmType_Load(object sender, EventArgs e)
         {
             string filePath = FormUtil.GetRelativeAppPath("type.txt");
 
@@ -84,7 +84,7 @@ namespace MyNotepad
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void frmStatus_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmType_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Writes every list-box entry, loaded and new, back to type.txt on any close,
             // including the title-bar button.
