@@ -29,7 +29,7 @@ namespace MyNotepad
             this.ctsmiExportInfoRoot = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuMain = new System.Windows.Forms.MenuStrip();
             this.tsmiMainFile = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiImport = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiExport = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiExportSetting = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiAllExOneFile = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiOneExOneFile = new System.Windows.Forms.ToolStripMenuItem();
@@ -92,7 +92,7 @@ namespace MyNotepad
             this.label6 = new System.Windows.Forms.Label();
             this.cntMenuTreeLeaf = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.ctsmiLeafAddItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ctsmiRenRrjName = new System.Windows.Forms.ToolStripMenuItem();
+            this.ctsmiRenPrjName = new System.Windows.Forms.ToolStripMenuItem();
             this.ctsmiDeletePrj = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.ctsmiPrjInfo = new System.Windows.Forms.ToolStripMenuItem();
@@ -104,8 +104,8 @@ namespace MyNotepad
             this.ntfMain = new System.Windows.Forms.NotifyIcon(this.components);
             this.cntNtfMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.ctsmiOpenMainWindow = new System.Windows.Forms.ToolStripMenuItem();
-            this.ctmsiHelp = new System.Windows.Forms.ToolStripMenuItem();
-            this.ctmsiCloseApp = new System.Windows.Forms.ToolStripMenuItem();
+            this.ctsmiHelp = new System.Windows.Forms.ToolStripMenuItem();
+            this.ctsmiCloseApp = new System.Windows.Forms.ToolStripMenuItem();
             this.cntExportFindResult.SuspendLayout();
             this.cntMenuTreeRoot.SuspendLayout();
             this.mnuMain.SuspendLayout();
@@ -177,7 +177,7 @@ namespace MyNotepad
             // tsmiMainFile
             // 
             this.tsmiMainFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsmiImport,
+            this.tsmiExport,
             this.tsmiExportSetting,
             this.toolStripSeparator1,
             this.tsmiExit});
@@ -185,13 +185,13 @@ namespace MyNotepad
             this.tsmiMainFile.Size = new System.Drawing.Size(41, 20);
             this.tsmiMainFile.Text = "文件";
             // 
-            // tsmiImport
+            // tsmiExport
             // 
-            this.tsmiImport.Image = ((System.Drawing.Image)(resources.GetObject("tsmiImport.Image")));
-            this.tsmiImport.Name = "tsmiImport";
-            this.tsmiImport.Size = new System.Drawing.Size(152, 22);
-            this.tsmiImport.Text = "导出信息";
-            this.tsmiImport.Click += new System.EventHandler(this.tsmiImport_Click);
+            this.tsmiExport.Image = ((System.Drawing.Image)(resources.GetObject("tsmiExport.Image")));
+            this.tsmiExport.Name = "tsmiExport";
+            this.tsmiExport.Size = new System.Drawing.Size(152, 22);
+            this.tsmiExport.Text = "导出信息";
+            this.tsmiExport.Click += new System.EventHandler(this.tsmiExport_Click);
             // 
             // tsmiExportSetting
             // 
@@ -800,7 +800,7 @@ namespace MyNotepad
             // 
             this.cntMenuTreeLeaf.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ctsmiLeafAddItem,
-            this.ctsmiRenRrjName,
+            this.ctsmiRenPrjName,
             this.ctsmiDeletePrj,
             this.toolStripSeparator2,
             this.ctsmiPrjInfo,
@@ -816,12 +816,12 @@ namespace MyNotepad
             this.ctsmiLeafAddItem.Text = "添加记录";
             this.ctsmiLeafAddItem.Click += new System.EventHandler(this.ctsmiLeafAddItem_Click);
             // 
-            // ctsmiRenRrjName
+            // ctsmiRenPrjName
             // 
-            this.ctsmiRenRrjName.Name = "ctsmiRenRrjName";
-            this.ctsmiRenRrjName.Size = new System.Drawing.Size(142, 22);
-            this.ctsmiRenRrjName.Text = "重命名";
-            this.ctsmiRenRrjName.Click += new System.EventHandler(this.ctsmiRenRrjName_Click);
+            this.ctsmiRenPrjName.Name = "ctsmiRenPrjName";
+            this.ctsmiRenPrjName.Size = new System.Drawing.Size(142, 22);
+            this.ctsmiRenPrjName.Text = "重命名";
+            this.ctsmiRenPrjName.Click += new System.EventHandler(this.ctsmiRenPrjName_Click);
             // 
             // ctsmiDeletePrj
             // 
@@ -885,8 +885,8 @@ namespace MyNotepad
             // 
             this.cntNtfMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ctsmiOpenMainWindow,
-            this.ctmsiHelp,
-            this.ctmsiCloseApp});
+            this.ctsmiHelp,
+            this.ctsmiCloseApp});
             this.cntNtfMenu.Name = "cntNtfMenu";
             this.cntNtfMenu.Size = new System.Drawing.Size(119, 70);
             // 
@@ -897,20 +897,20 @@ namespace MyNotepad
             this.ctsmiOpenMainWindow.Text = "打开窗口";
             this.ctsmiOpenMainWindow.Click += new System.EventHandler(this.ctsmiOpenMainWindow_Click);
             // 
-            // ctmsiHelp
+            // ctsmiHelp
             // 
-            this.ctmsiHelp.Name = "ctmsiHelp";
-            this.ctmsiHelp.Size = new System.Drawing.Size(118, 22);
-            this.ctmsiHelp.Text = "使用说明";
-            this.ctmsiHelp.Click += new System.EventHandler(this.ctmsiHelp_Click);
+            this.ctsmiHelp.Name = "ctsmiHelp";
+            this.ctsmiHelp.Size = new System.Drawing.Size(118, 22);
+            this.ctsmiHelp.Text = "使用说明";
+            this.ctsmiHelp.Click += new System.EventHandler(this.ctsmiHelp_Click);
             // 
-            // ctmsiCloseApp
+            // ctsmiCloseApp
             // 
-            this.ctmsiCloseApp.Image = ((System.Drawing.Image)(resources.GetObject("ctmsiCloseApp.Image")));
-            this.ctmsiCloseApp.Name = "ctmsiCloseApp";
-            this.ctmsiCloseApp.Size = new System.Drawing.Size(118, 22);
-            this.ctmsiCloseApp.Text = "关闭程序";
-            this.ctmsiCloseApp.Click += new System.EventHandler(this.ctmsiCloseApp_Click);
+            this.ctsmiCloseApp.Image = ((System.Drawing.Image)(resources.GetObject("ctsmiCloseApp.Image")));
+            this.ctsmiCloseApp.Name = "ctsmiCloseApp";
+            this.ctsmiCloseApp.Size = new System.Drawing.Size(118, 22);
+            this.ctsmiCloseApp.Text = "关闭程序";
+            this.ctsmiCloseApp.Click += new System.EventHandler(this.ctsmiCloseApp_Click);
             // 
             // frmMain
             // 
@@ -987,7 +987,7 @@ namespace MyNotepad
         private System.Windows.Forms.Button btnStatus;
         private System.Windows.Forms.Button btnType;
         private System.Windows.Forms.ToolStripMenuItem tsmiMainFile;
-        private System.Windows.Forms.ToolStripMenuItem tsmiImport;
+        private System.Windows.Forms.ToolStripMenuItem tsmiExport;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
         private System.Windows.Forms.ContextMenuStrip cntMenuTreeRoot;
@@ -996,7 +996,7 @@ namespace MyNotepad
         private System.Windows.Forms.ToolStripMenuItem ctsmiDeletePrj;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripMenuItem ctsmiPrjInfo;
-        private System.Windows.Forms.ToolStripMenuItem ctsmiRenRrjName;
+        private System.Windows.Forms.ToolStripMenuItem ctsmiRenPrjName;
         private System.Windows.Forms.ColumnHeader colIndex;
         private System.Windows.Forms.Button btnAddItem;
         private System.Windows.Forms.Button btnSearch;
@@ -1032,8 +1032,8 @@ namespace MyNotepad
         private System.Windows.Forms.NotifyIcon ntfMain;
         private System.Windows.Forms.ContextMenuStrip cntNtfMenu;
         private System.Windows.Forms.ToolStripMenuItem ctsmiOpenMainWindow;
-        private System.Windows.Forms.ToolStripMenuItem ctmsiHelp;
-        private System.Windows.Forms.ToolStripMenuItem ctmsiCloseApp;
+        private System.Windows.Forms.ToolStripMenuItem ctsmiHelp;
+        private System.Windows.Forms.ToolStripMenuItem ctsmiCloseApp;
         private System.Windows.Forms.ToolStripMenuItem tsmiHelpDoc;
         private System.Windows.Forms.ToolStripMenuItem tsmiContactMe;
     }

@@ -480,7 +480,7 @@ namespace MyNotepad
             frmInfo.Show(this);
         }
 
-        private void ctsmiRenRrjName_Click(object sender, EventArgs e)
+        private void ctsmiRenPrjName_Click(object sender, EventArgs e)
         {
             var frmRename = new frmRenamePrj(tvwPrj.SelectedNode.Parent, tvwPrj.SelectedNode.Text);
             DialogResult result = frmRename.ShowDialog(this);
@@ -757,7 +757,7 @@ namespace MyNotepad
             }
         }
 
-        private void tsmiImport_Click(object sender, EventArgs e)
+        private void tsmiExport_Click(object sender, EventArgs e)
         {
             if (tvwPrj.SelectedNode == tvwPrj.Nodes[0])
             {
@@ -846,12 +846,12 @@ namespace MyNotepad
             ShowMainForm();
         }
 
-        private void ctmsiHelp_Click(object sender, EventArgs e)
+        private void ctsmiHelp_Click(object sender, EventArgs e)
         {
             OpenFileDoc();
         }
 
-        private void ctmsiCloseApp_Click(object sender, EventArgs e)
+        private void ctsmiCloseApp_Click(object sender, EventArgs e)
         {
             ntfMain.Visible = false;
             Application.Exit();
