@@ -22,7 +22,7 @@ namespace MyNotepad
             {
                 if (prjItems.Count == 1)
                 {
-                    ExportOneRecord(prjItems, fileName);
+                    ExportOnePrj(prjItems, fileName);
                 }
                 else
                 {
@@ -53,7 +53,7 @@ namespace MyNotepad
             {
                 if (prjItems.Count == 1)
                 {
-                    ExportOneRecord(prjItems, fileName);
+                    ExportOnePrj(prjItems, fileName);
                 }
                 else
                 {
@@ -85,7 +85,7 @@ namespace MyNotepad
         /// An unopened project is copied straight to fileName, and an opened one is written from
         /// its loaded entries.
         /// </summary>
-        private void ExportOneRecord(Dictionary<string, List<ListViewEntity>> prjItems, string fileName)
+        private void ExportOnePrj(Dictionary<string, List<ListViewEntity>> prjItems, string fileName)
         {
             foreach (KeyValuePair<string, List<ListViewEntity>> kvPair in prjItems)
             {

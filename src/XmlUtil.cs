@@ -47,7 +47,7 @@ namespace MyNotepad
         /// <param name="prjFrom">来源国家</param>
         /// <param name="prjExp">前提条件</param>
         /// <param name="prjRemark">备注</param>
-        public void SaveRpjInfo(string fileName, string prjBeginDate, string prjEndDate,
+        public void SavePrjInfo(string fileName, string prjBeginDate, string prjEndDate,
             string prjFrom, string prjExp, string prjRemark)
         {
             XmlDocument xdoc = new XmlDocument();
@@ -184,13 +184,13 @@ namespace MyNotepad
         /// Builds an item with children in the order index, header, status, type, date, content.
         /// GetListViewEntity, UpdatePrjItem and the date search read these by position.
         /// </summary>
-        public static XmlNode GetItemInfoElem(XmlDocument xDoc, int itemsCount, string header,
+        public static XmlNode GetItemInfoElem(XmlDocument xDoc, int itemIndex, string header,
                 string status, string type, string date, string content)
         {
             XmlNode itemNode = xDoc.CreateElement("item");
 
             XmlElement indexNo = xDoc.CreateElement("index");
-            indexNo.InnerText = itemsCount.ToString();
+            indexNo.InnerText = itemIndex.ToString();
 
             XmlElement headerEle = xDoc.CreateElement("header");
             headerEle.InnerText = header;

@@ -48,7 +48,7 @@ namespace MyNotepad
         private void btnSave_Click(object sender, EventArgs e)
         {
             var xmlUtil = new XmlUtil();
-            xmlUtil.SaveRpjInfo(fileName, dtpBeginDate.Text, dtpEndDate.Text,
+            xmlUtil.SavePrjInfo(fileName, dtpBeginDate.Text, dtpEndDate.Text,
                 txtPrjFrom.Text, txtPrjExp.Text, txtPrjRemark.Text);
             this.Close();
         }

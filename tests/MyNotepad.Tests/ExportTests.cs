@@ -21,7 +21,7 @@ namespace MyNotepad.Tests
             foreach (string name in new[] { "甲", "乙" })
             {
                 xmlUtil.CreateNewPrj(Path.Combine(dir, name));
-                xmlUtil.SaveRpjInfo(Path.Combine(dir, name + ".xml"), "2024年3月1日", "2024年6月1日", "客户", "经验", "备注");
+                xmlUtil.SavePrjInfo(Path.Combine(dir, name + ".xml"), "2024年3月1日", "2024年6月1日", "客户", "经验", "备注");
                 xmlUtil.SavePrjItemInfo(Path.Combine(dir, name + ".xml"), name + "的记录", "处理中", "缺陷", "2024年3月7日", "内容");
             }
         }
