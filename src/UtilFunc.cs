@@ -256,7 +256,7 @@ namespace MyNotepad
         /// </summary>
         public static Stream GetSkinStream()
         {
-            return new FileStream(FormUtil.GetRelativeAppPath("Vista2.ssk"), FileMode.Open, FileAccess.Read); ;
+            return new FileStream(FormUtil.GetRelativeAppPath("Vista2.ssk"), FileMode.Open, FileAccess.Read);
         }
 
 

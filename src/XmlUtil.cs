@@ -320,10 +320,10 @@ namespace MyNotepad
         {
             ListViewEntity entity = new ListViewEntity();
             // Children are read by position, so the order written in GetItemInfoElem must be kept.
-            entity.Index = (node.ChildNodes[0].InnerText);
-            entity.Header = (node.ChildNodes[1].InnerText);
-            entity.Status = (node.ChildNodes[2].InnerText);
-            entity.ItemType = (node.ChildNodes[3].InnerText);
+            entity.Index = node.ChildNodes[0].InnerText;
+            entity.Header = node.ChildNodes[1].InnerText;
+            entity.Status = node.ChildNodes[2].InnerText;
+            entity.ItemType = node.ChildNodes[3].InnerText;
             entity.ItemDate = node.ChildNodes[4].InnerText;
             entity.Content = node.ChildNodes[5].InnerText;
             entity.FileName = fileName;

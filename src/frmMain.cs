@@ -42,7 +42,7 @@ namespace MyNotepad
         {
             // The skin engine is bound to the first open form and then applied to every form open
             // at this moment. Forms opened later are not added here.
-            Sunisoft.IrisSkin.SkinEngine se = new Sunisoft.IrisSkin.SkinEngine(((System.ComponentModel.Component)(Application.OpenForms[0])), UtilFunc.GetSkinStream());
+            Sunisoft.IrisSkin.SkinEngine se = new Sunisoft.IrisSkin.SkinEngine(Application.OpenForms[0], UtilFunc.GetSkinStream());
             se.Active = true;
             for (int i = 0; i < Application.OpenForms.Count; i++)
             {
@@ -775,7 +775,6 @@ namespace MyNotepad
 
         private void CollectExportInfo(string fileName, IExportToFile export, Dictionary<string, List<ListViewEntity>> prjInfo, bool isAllToOne)
         {
-            object[] parms;
             var thread = new Thread(BeginExportInfo);
             object[] infos =
                 {
@@ -784,11 +783,10 @@ namespace MyNotepad
                     isAllToOne,
                     fileName
                 };
-            parms = infos;
             // The export worker starts before ShowDialog blocks. It closes frmTip through Invoke,
             // so the close happens only once the dialog's message loop is running on the UI
             // thread.
-            thread.Start(parms);
+            thread.Start(infos);
             frmTip = frmProgressTip.GetInstance();
             frmTip.ShowDialog();
         }
